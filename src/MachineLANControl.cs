@@ -212,7 +212,7 @@ namespace BradeVel.Drivers.ODVA_EXP
 		/// </summary>
 		private void InitializeComponent()
 		{
-            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MachineLANControl));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MachineLANControl));
             this.lbIPAddress = new System.Windows.Forms.Label();
             this.ipControl = new BradeVel.BaseClasses.EditDriver.IPControl();
             this.btIllegalInstance = new System.Windows.Forms.Button();

@@ -39,10 +39,11 @@ namespace BradeVel.BaseClasses.EditDriver
 		public void DDX_Text(bool bSave, Control ctrl, string key)
 		{
 			NumericUpDown ud = ctrl as NumericUpDown;
+			string shown = ud != null ? ud.Value.ToString() : ctrl.Text;
 			if (m_IsSummary)
-				AddSummary(key, ud != null ? ud.Value.ToString() : ctrl.Text);
+				AddSummary(key, shown);
 			else if (bSave)
-				m_api[key] = ud != null ? ud.Value.ToString() : ctrl.Text;
+				m_api[key] = shown;
 			else if (m_api[key] != null)
 			{
 				if (ud != null) ud.Value = decimal.Parse((string)m_api[key]);
@@ -62,14 +63,15 @@ namespace BradeVel.BaseClasses.EditDriver
 
 		public void DDX_Combo(bool bSave, ComboBox ctrl, string key, string[] values)
 		{
+			int stored = Array.IndexOf(values, m_api[key]);
 			if (m_IsSummary)
 				AddSummary(key, Convert.ToString(ctrl.SelectedItem));
 			else if (bSave)
 			{
 				if (ctrl.SelectedIndex >= 0) m_api[key] = values[ctrl.SelectedIndex];
 			}
-			else if (Array.IndexOf(values, m_api[key]) >= 0)
-				ctrl.SelectedIndex = Array.IndexOf(values, m_api[key]);
+			else if (stored >= 0)
+				ctrl.SelectedIndex = stored;
 		}
 
 		public void ControlShow(string name, bool show)

@@ -146,6 +146,8 @@ namespace BradeVel.Drivers.ODVA_EXP
 				{
 					components.Dispose();
 				}
+				clImplicitAdvanced.Dispose();
+				clMachineOptionConfig_1.Dispose();
 			}
 
 			base.Dispose(disposing);

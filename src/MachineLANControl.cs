@@ -945,7 +945,7 @@ namespace BradeVel.Drivers.ODVA_EXP
         private void DoDataExchangeImplicit(bool bSave)
         {
             // The DDX calls below must always move the values even while the summary is being
-            // built, so the summary flag is cleared for them and put back at 966. The summary
+            // built, so the summary flag is cleared for them and put back after them. The summary
             // lines after that are then added by hand, so only enabled fields are listed.
             bool tmpSummary = m_IsSummary;
             m_IsSummary = false;

@@ -308,7 +308,8 @@ namespace ODVA_EXP.Tests
 			page.udConfig.Value = 0;
 			Assert.Equal("eeeee--ev- 30 100", state());
 		}
-			[Fact]
+
+		[Fact]
 		public void RangeDialogFollowsTheRangesRefusesAStraddleAndRestoresOnCancel()
 		{
 			MachineLANControl page = Show(Node("SpecialConfig=0", "Range2Start=0", "Range2End=0"), "[PLC_SETTING]\nIllegalInstance=1\n");
